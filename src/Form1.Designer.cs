@@ -162,6 +162,7 @@ namespace Evaluation_system_of_judges
             this.pic_Zp.BackgroundImage = global::Evaluation_system_of_judges.Properties.Resources.nophoto;
             this.pic_Zp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pic_Zp.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pic_Zp.ContextMenuStrip = this.contextMenuStrip2;
             this.pic_Zp.Location = new System.Drawing.Point(203, 232);
             this.pic_Zp.Margin = new System.Windows.Forms.Padding(3, 30, 3, 30);
             this.pic_Zp.Name = "pic_Zp";
@@ -242,6 +243,7 @@ namespace Evaluation_system_of_judges
             this.BackColor = System.Drawing.SystemColors.Control;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(1022, 752);
+            this.ContextMenuStrip = this.contextMenuStrip1;
             this.Controls.Add(this.Lb_min);
             this.Controls.Add(this.Lb_max);
             this.Controls.Add(this.pic_Zp);
