@@ -24,6 +24,7 @@ namespace Evaluation_system_of_judges
                 string str = ini.ReadValue("数据", "是否可见" + i);
                 clb_shuju.SetItemChecked(i - 1, string.IsNullOrEmpty(str) || Convert.ToBoolean(str));
             }
+            // Attached once the boxes show config.ini, so that only the operator's changes are written.
             clb_shuju.ItemCheck += new ItemCheckEventHandler(this.clb_shuju_ItemCheck);
         }
 
