@@ -76,7 +76,8 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         /// <summary>
-        /// Acts on the first open form of type T once a modal loop shows it.
+        /// Acts on the first open form of type T, other than the start window and the display, once
+        /// a modal loop shows it.
         /// </summary>
         protected static void WhenShown<T>(Action<T> act) where T : Form
         {
