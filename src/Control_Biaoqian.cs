@@ -25,10 +25,11 @@ namespace Evaluation_system_of_judges
         /// </summary>
         private void Control_Biaoqian_Load(object sender, EventArgs e)
         {
-            string left = ini.ReadValue(this.Tag.ToString(), "left");
-            string top = ini.ReadValue(this.Tag.ToString(), "top");
-            string width = ini.ReadValue(this.Tag.ToString(), "width");
-            string height = ini.ReadValue(this.Tag.ToString(), "height");
+            string str_section = this.Tag.ToString();
+            string left = ini.ReadValue(str_section, "left");
+            string top = ini.ReadValue(str_section, "top");
+            string width = ini.ReadValue(str_section, "width");
+            string height = ini.ReadValue(str_section, "height");
             if (string.IsNullOrEmpty(left)) return;
             if (string.IsNullOrEmpty(top)) return;
             if (string.IsNullOrEmpty(width)) return;
