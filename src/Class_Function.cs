@@ -176,15 +176,15 @@ namespace Evaluation_system_of_judges
                     string insertSql = "update " + str_tabel + " set 照片=? where id=?";
                     OleDbConnection myconn = MyProject.MyModule.getcon();
                     OleDbCommand mycomm = new OleDbCommand(insertSql, myconn);
-                    FileStream fs = new FileStream(file.FileName, FileMode.Open);
+                    FileStream fs = new FileStream(file.FileName, FileMode.Open, FileAccess.Read);
                     BinaryReader br = new BinaryReader(fs);
                     //读取指定路径下图片转换为二进制流          
                     byte[] b = br.ReadBytes((int)fs.Length);
+                    br.Close(); fs.Close(); fs.Dispose();
 
                     mycomm.Parameters.AddWithValue("?", b);
                     mycomm.Parameters.AddWithValue("?", int.Parse(str_id));
                     mycomm.ExecuteNonQuery();
-                    br.Close(); fs.Close(); fs.Dispose();
                     MyProject.MyModule.con_close();
                     // The image is reloaded from the database, so the form shows what was stored.
                     SetPhoto(control, str_id,str_tabel);
@@ -196,6 +196,11 @@ namespace Evaluation_system_of_judges
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message + "\n" + "更换照片失败!", "提示！");
+            }
+            finally
+            {
+                // Also after a failure, so the shared connection is not left open.
+                MyProject.MyModule.con_close();
             }
 
 

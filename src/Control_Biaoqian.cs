@@ -60,6 +60,8 @@ namespace Evaluation_system_of_judges
             get { return _bool_Edit; }
             set
             {
+                // Setting the same value again would attach the handlers twice.
+                if (_bool_Edit == value) return;
                 _bool_Edit = value;
                 if (Cm == null) Cm = new Class_Move(this.ParentForm);//窗体的移动
                 if (value)

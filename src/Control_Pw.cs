@@ -30,9 +30,8 @@ namespace Evaluation_system_of_judges
             InitializeComponent();
             ini = new Ini(Application.StartupPath + "/config.ini");
             this.Str_name = "1号评委";
-            // The setter writes "是否可见" to the file, so building this control always stores "True"
-            // before SetFormat reads it back.
-            this.Bool_Pic_Pw = true;
+            // The field alone, so the shared "是否可见" in the file stays as saved; SetFormat reads it.
+            this._Bool_Pic_Pw = true;
             this.SetFormat();
         }
 
@@ -216,6 +215,8 @@ namespace Evaluation_system_of_judges
             get { return _bool_Edit; }
             set
             {
+                // Setting the same value again would attach the handlers twice.
+                if (_bool_Edit == value) return;
                 _bool_Edit = value;
                 // Created once, on the first toggle, with the parent form at that time; the same
                 // instance is used so the handlers below can be detached.
@@ -258,7 +259,7 @@ namespace Evaluation_system_of_judges
             tb_name.Visible = false;
             button1.Visible = false;
             Lb_Name.Visible = true;
-            Lb_Name.Text = t;
+            Str_name = t;
             // Single quotes are doubled so the name stays inside the SQL string literal.
             MyMc.getsqlcom("update 评委信息 set 评委姓名='" + t.Replace("'", "''") + "' where id=" + ID);
         }
@@ -276,9 +277,9 @@ namespace Evaluation_system_of_judges
         {
             if (!string.IsNullOrEmpty(tb_score.Text))
             {
-                // xuhao is 1-based; the score is copied into the panel at the same position in
-                // Frm_score.list.
-                Class_Function.Frm_score.list[xuhao - 1].Str_Score = double.Parse(tb_score.Text);
+                // The score is copied into this panel's entry in Frm_score.list; after a judge is
+                // deleted, xuhao no longer gives that position.
+                Class_Function.Frm_score.list[Class_Function.Frm_score.list.IndexOf(this)].Str_Score = double.Parse(tb_score.Text);
             }
         }
     }

@@ -226,8 +226,10 @@ namespace Evaluation_system_of_judges
                 }
                 if (this.Controls[i].GetType().Name == "PictureBox")
                 {
-                    // Each click adds another set of handlers, and each click of 退出编辑 removes one
-                    // set.
+                    // Removed first, so a second click does not attach another set of handlers.
+                    this.Controls[i].MouseDown -= new MouseEventHandler(move.MyMouseDown);
+                    this.Controls[i].MouseLeave -= new EventHandler(move.MyMouseLeave);
+                    this.Controls[i].MouseMove -= new MouseEventHandler(move.MyMouseMove);
                     this.Controls[i].MouseDown += new MouseEventHandler(move.MyMouseDown);
                     this.Controls[i].MouseLeave += new EventHandler(move.MyMouseLeave);
                     this.Controls[i].MouseMove += new MouseEventHandler(move.MyMouseMove);
@@ -273,6 +275,7 @@ namespace Evaluation_system_of_judges
         private void 对齐ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int x, y, width, height;
+            if (list.Count == 0) return;
             x = list[0].Location.X;
             y = list[0].Location.Y;
             width = list[0].Width;
@@ -317,10 +320,11 @@ namespace Evaluation_system_of_judges
             r_control.xuhao = int_xh;
 
             int x, y, width, height;
-            x = int.Parse(list[0].Location.X.ToString());
-            y = int.Parse(list[0].Location.Y.ToString());
-            // The width and height must already be in the ini, or int.Parse throws. list[0] must
-            // exist for the starting position.
+            // The first judge starts from the new panel's own position.
+            Control_Pw first = list.Count > 0 ? list[0] : r_control;
+            x = int.Parse(first.Location.X.ToString());
+            y = int.Parse(first.Location.Y.ToString());
+            // The width and height must already be in the ini, or int.Parse throws.
             width = int.Parse(ini.ReadValue("评委", "width"));
             height = int.Parse(ini.ReadValue("评委", "height"));
             Point p = new Point(x + (width - 12) * (int_xh - 1), y);

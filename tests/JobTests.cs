@@ -129,6 +129,10 @@ namespace Evaluation_system_of_judges.Tests
             Assert.Equal(6, pw.ID);
             Assert.Equal("6", Cell("select 序号 from 评委信息 where id=6"));
             Assert.True(pw.tb_name.Visible);
+            foreach (Control_Pw judge in display.list.ToArray()) Menu(judge, "删除评委ToolStripMenuItem");
+            Menu(display, "添加评委ToolStripMenuItem");
+            Assert.Equal(1, display.list.Count);
+            Assert.Equal("1", Cell("select count(*) from 评委信息"));
         }
 
         [Fact]
@@ -235,6 +239,8 @@ namespace Evaluation_system_of_judges.Tests
             Assert.False(pw.tb_name.Visible);
             Assert.Equal("王评委", pw.Lb_Name.Text);
             Assert.Equal("王评委", Cell("select 评委姓名 from 评委信息 where id=1"));
+            Menu(pw, "重命名ToolStripMenuItem");
+            Assert.Equal("王评委", pw.tb_name.Text);
         }
 
         [Fact]
@@ -267,6 +273,10 @@ namespace Evaluation_system_of_judges.Tests
             display.list[1].tb_score.Text = "7.5";
             Raise(display.list[1].tb_score, "OnLeave", EventArgs.Empty);
             Assert.Equal(7.5, Class_Function.Frm_score.list[1].Str_Score);
+            Menu(display.list[1], "删除评委ToolStripMenuItem");
+            display.list[3].tb_score.Text = "6";
+            Raise(display.list[3].tb_score, "OnLeave", EventArgs.Empty);
+            Assert.Equal(6, Class_Function.Frm_score.list[3].Str_Score);
         }
     }
 }
