@@ -277,9 +277,9 @@ namespace Evaluation_system_of_judges
         {
             if (!string.IsNullOrEmpty(tb_score.Text))
             {
-                // The score is copied into this panel's entry in Frm_score.list; after a judge is
-                // deleted, xuhao no longer gives that position.
-                Class_Function.Frm_score.list[Class_Function.Frm_score.list.IndexOf(this)].Str_Score = double.Parse(tb_score.Text);
+                // This panel is its own entry in Frm_score.list; after a judge is deleted, xuhao
+                // no longer gives that position.
+                this.Str_Score = double.Parse(tb_score.Text);
             }
         }
     }
