@@ -43,7 +43,7 @@ namespace Evaluation_system_of_judges
                 string fonttogsdframe = fontConvert.ConvertToInvariantString(dlg.Font);
                 
 
-                ini.Writue(str1,str2, fonttogsdframe);
+                ini.WriteValue(str1,str2, fonttogsdframe);
             }
 
         }
@@ -62,7 +62,7 @@ namespace Evaluation_system_of_judges
                 // The invariant form keeps the saved colour independent of culture.
                 string fonttogsdframe = fontConvert.ConvertToInvariantString(dlg.Color);
 
-                ini.Writue(str1, str2, fonttogsdframe);
+                ini.WriteValue(str1, str2, fonttogsdframe);
             }
         }
 

@@ -105,17 +105,17 @@ namespace Evaluation_system_of_judges
             // height applies to all panels. For example, Tag "3" writes left3 and top3.
             if (control.GetType().Name == "Control_Biaoqian" || control.GetType().Name == "PictureBox")
             {
-                ini.Writue(control.Tag.ToString(), "left", left);
-                ini.Writue(control.Tag.ToString(), "top", top);
-                ini.Writue(control.Tag.ToString(), "width", control.Width.ToString());
-                ini.Writue(control.Tag.ToString(), "height", control.Height.ToString());
+                ini.WriteValue(control.Tag.ToString(), "left", left);
+                ini.WriteValue(control.Tag.ToString(), "top", top);
+                ini.WriteValue(control.Tag.ToString(), "width", control.Width.ToString());
+                ini.WriteValue(control.Tag.ToString(), "height", control.Height.ToString());
             }
             if (control.GetType().Name == "Control_Pw")
             {
-                ini.Writue("评委", "left" + control.Tag, control.Location.X.ToString());
-                ini.Writue("评委", "top" + control.Tag, control.Location.Y.ToString());
-                ini.Writue("评委", "width" , control.Width.ToString());
-                ini.Writue("评委", "height" , control.Height.ToString());
+                ini.WriteValue("评委", "left" + control.Tag, control.Location.X.ToString());
+                ini.WriteValue("评委", "top" + control.Tag, control.Location.Y.ToString());
+                ini.WriteValue("评委", "width" , control.Width.ToString());
+                ini.WriteValue("评委", "height" , control.Height.ToString());
             }
 
             

@@ -149,7 +149,7 @@ namespace Evaluation_system_of_judges
             get { return _Bool_Pic_Pw; }
             // Writes the one shared "是否可见" key, so the setting applies to every panel that reads
             // it later.
-            set { _Bool_Pic_Pw = value; pic_Zp.Visible= _Bool_Pic_Pw; ini.Writue("评委", "是否可见", value.ToString()); }
+            set { _Bool_Pic_Pw = value; pic_Zp.Visible= _Bool_Pic_Pw; ini.WriteValue("评委", "是否可见", value.ToString()); }
         }
 
         double _str_score;

@@ -287,8 +287,8 @@ namespace Evaluation_system_of_judges
                 Point p = new Point(x + (width - 12) * (i - 1), y);
                 list[i - 1].Location = p;
                 
-                    ini.Writue("评委", "left" + i, p.X.ToString());
-                    ini.Writue("评委", "top" + i, p.Y.ToString());
+                    ini.WriteValue("评委", "left" + i, p.X.ToString());
+                    ini.WriteValue("评委", "top" + i, p.Y.ToString());
                 
             }
         }
@@ -331,8 +331,8 @@ namespace Evaluation_system_of_judges
             r_control.Location = p;
             r_control.Width = width;
             r_control.Height = height;
-            ini.Writue("评委", "left" + (int_xh), p.X.ToString());
-            ini.Writue("评委", "top" + (int_xh), p.Y.ToString());
+            ini.WriteValue("评委", "left" + (int_xh), p.X.ToString());
+            ini.WriteValue("评委", "top" + (int_xh), p.Y.ToString());
 
             r_control.Tag = int_xh.ToString();
             this.Controls.Add(r_control);
@@ -471,19 +471,19 @@ namespace Evaluation_system_of_judges
         private void 隐藏选手照片ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             pic_Zp.Visible = false;
-            ini.Writue("选手照片", "是否可见", "False");
+            ini.WriteValue("选手照片", "是否可见", "False");
         }
 
         private void 显示选手照片ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             pic_Zp.Visible = true;
-            ini.Writue("选手照片", "是否可见", "True");
+            ini.WriteValue("选手照片", "是否可见", "True");
         }
 
         private void 隐藏选手照片ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             pic_Zp.Visible = false;
-            ini.Writue("选手照片", "是否可见", "False");
+            ini.WriteValue("选手照片", "是否可见", "False");
         }
 
     }

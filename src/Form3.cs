@@ -35,7 +35,7 @@ namespace Evaluation_system_of_judges
 
         private void clb_shuju_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            ini.Writue("数据", "是否可见" + (e.Index + 1), (e.NewValue == CheckState.Checked).ToString());
+            ini.WriteValue("数据", "是否可见" + (e.Index + 1), (e.NewValue == CheckState.Checked).ToString());
         }
 
         /// <summary>

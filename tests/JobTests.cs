@@ -148,8 +148,8 @@ namespace Evaluation_system_of_judges.Tests
         [Fact]
         public void J10_refresh_reads_positions_from_config()
         {
-            ini.Writue("评委", "left2", "10");
-            ini.Writue("评委", "top2", "20");
+            ini.WriteValue("评委", "left2", "10");
+            ini.WriteValue("评委", "top2", "20");
             Menu(display, "刷新ToolStripMenuItem");
             Assert.Equal(new Point(10, 20), display.list[1].Location);
         }

@@ -69,10 +69,10 @@ namespace Evaluation_system_of_judges.Tests
             File.Delete(path);
             Ini file = new Ini(path);
             Assert.Equal("", file.ReadValue("a", "k"));
-            file.Writue("a", "k", "1");
-            file.Writue("b", "k", "2");
-            file.Writue("a", "k2", "3");
-            file.Writue("a", "k", "4");
+            file.WriteValue("a", "k", "1");
+            file.WriteValue("b", "k", "2");
+            file.WriteValue("a", "k2", "3");
+            file.WriteValue("a", "k", "4");
             Assert.Equal(new[] { "[a]", "k=4", "k2=3", "[b]", "k=2" }, File.ReadAllLines(path));
             Assert.Equal("", file.ReadValue("c", "k"));
             Assert.Equal("", file.ReadValue("b", "k2"));
@@ -81,7 +81,7 @@ namespace Evaluation_system_of_judges.Tests
         [Fact]
         public void Judge_panel_keeps_the_designer_layout_while_a_key_is_missing()
         {
-            ini.Writue("评委", "分数颜色", "");
+            ini.WriteValue("评委", "分数颜色", "");
             Reopen();
             Assert.Equal(Point.Empty, display.list[1].Location);
         }

@@ -42,7 +42,7 @@ namespace MyProject
         /// Replaces the key's value, or adds the key at the end of its section, adding the section
         /// and the file when absent. The other lines stay as they were.
         /// </summary>
-        public void Writue(string section, string key, string value)
+        public void WriteValue(string section, string key, string value)
         {
             List<string> lines = new List<string>();
             if (File.Exists(path)) lines.AddRange(File.ReadAllLines(path, Encoding.UTF8));
