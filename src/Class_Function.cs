@@ -27,10 +27,9 @@ namespace Evaluation_system_of_judges
         const int SW_RESTORE = 9;
 
         /// <summary>
-        /// str1 and str2 are the ini section and key. Nothing is written if the dialog is
-        /// cancelled.
+        /// Nothing is written if the dialog is cancelled.
         /// </summary>
-        public static void SetFont(string str1,string str2,Control control)
+        public static void SetFont(string str_section,string str_key,Control control)
         {
             Ini ini = new Ini(Application.StartupPath + "/config.ini");
             FontDialog dlg = new FontDialog();//实例化字体对话框类的一个新实例
@@ -40,16 +39,16 @@ namespace Evaluation_system_of_judges
                 control.Font = dlg.Font;
                 FontConverter fontConvert = new FontConverter();
                 // The invariant string reads back to the same font whatever the culture.
-                string fonttogsdframe = fontConvert.ConvertToInvariantString(dlg.Font);
+                string str_font = fontConvert.ConvertToInvariantString(dlg.Font);
                 
 
-                ini.WriteValue(str1,str2, fonttogsdframe);
+                ini.WriteValue(str_section,str_key, str_font);
             }
 
         }
 
         //设置字颜色
-        public static void SetColor(string str1,string str2,Control control)
+        public static void SetColor(string str_section,string str_key,Control control)
         {
             Ini ini = new Ini(Application.StartupPath + "/config.ini");
 
@@ -58,11 +57,11 @@ namespace Evaluation_system_of_judges
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 control.ForeColor = dlg.Color;
-                ColorConverter fontConvert = new ColorConverter();
+                ColorConverter colorConvert = new ColorConverter();
                 // The invariant form keeps the saved colour independent of culture.
-                string fonttogsdframe = fontConvert.ConvertToInvariantString(dlg.Color);
+                string str_color = colorConvert.ConvertToInvariantString(dlg.Color);
 
-                ini.WriteValue(str1, str2, fonttogsdframe);
+                ini.WriteValue(str_section, str_key, str_color);
             }
         }
 
@@ -161,7 +160,7 @@ namespace Evaluation_system_of_judges
         /// </summary>
         /// <param name="control">Form对象</param>
         /// <param name="str_id">ID</param>
-        public static void ChangePhoto(Control control, string str_id,string str_tabel)
+        public static void ChangePhoto(Control control, string str_id,string str_table)
         {
                try
             {
@@ -173,9 +172,9 @@ namespace Evaluation_system_of_judges
                 {
                     // OleDb binds ? parameters by position, so the photo must be added before the
                     // id.
-                    string insertSql = "update " + str_tabel + " set 照片=? where id=?";
+                    string updateSql = "update " + str_table + " set 照片=? where id=?";
                     OleDbConnection myconn = MyProject.MyModule.getcon();
-                    OleDbCommand mycomm = new OleDbCommand(insertSql, myconn);
+                    OleDbCommand mycomm = new OleDbCommand(updateSql, myconn);
                     FileStream fs = new FileStream(file.FileName, FileMode.Open, FileAccess.Read);
                     BinaryReader br = new BinaryReader(fs);
                     //读取指定路径下图片转换为二进制流          
@@ -187,7 +186,7 @@ namespace Evaluation_system_of_judges
                     mycomm.ExecuteNonQuery();
                     MyProject.MyModule.con_close();
                     // The image is reloaded from the database, so the form shows what was stored.
-                    SetPhoto(control, str_id,str_tabel);
+                    SetPhoto(control, str_id,str_table);
                 }
 
 
@@ -207,13 +206,13 @@ namespace Evaluation_system_of_judges
         }
 
 
-        public static bool SetPhoto(Control control, string str_id, string str_tabel)
+        public static bool SetPhoto(Control control, string str_id, string str_table)
         {
             MyProject.MyModule my = new MyProject.MyModule();
 
             // Returns false when there is no row or the photo is null, and true once the image is
             // set.
-            DataTable dt = my.getDataTable("select 照片 from " + str_tabel + " where id=" + int.Parse(str_id));
+            DataTable dt = my.getDataTable("select 照片 from " + str_table + " where id=" + int.Parse(str_id));
             if (dt.Rows.Count > 0)
             {
                 if (dt.Rows[0]["照片"] == DBNull.Value)
