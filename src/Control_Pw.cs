@@ -97,14 +97,14 @@ namespace Evaluation_system_of_judges
                 if (string.IsNullOrEmpty(Font_score)) return;
                 this.SetBounds(int.Parse(left), int.Parse(top), int.Parse(width), int.Parse(height));
                 this.Tag = xuhao.ToString();
-                ColorConverter sd = new ColorConverter();
+                ColorConverter colorConvert = new ColorConverter();
                 // Colours are parsed with the invariant culture; fonts below use
                 // ConvertFromString, which follows the current culture.
-                Color color_name = (Color)(sd.ConvertFromInvariantString(Color_name));
-                Color color_score = (Color)(sd.ConvertFromInvariantString(Color_score));
-                FontConverter cc = new FontConverter();//字体转换器
-                Font font_name = (Font)cc.ConvertFromString(Font_name);//从字符串提取字体
-                Font font_score = (Font)cc.ConvertFromString(Font_score);//从字符串提取字体
+                Color color_name = (Color)(colorConvert.ConvertFromInvariantString(Color_name));
+                Color color_score = (Color)(colorConvert.ConvertFromInvariantString(Color_score));
+                FontConverter fontConvert = new FontConverter();//字体转换器
+                Font font_name = (Font)fontConvert.ConvertFromString(Font_name);//从字符串提取字体
+                Font font_score = (Font)fontConvert.ConvertFromString(Font_score);//从字符串提取字体
                 Lb_Name.ForeColor = color_name;
                 Lb_Name.Font = font_name;
                 tb_score.Font = font_score;
