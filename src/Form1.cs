@@ -92,22 +92,22 @@ namespace Evaluation_system_of_judges
             }
 
             //加载照片设置参数
-            string ss = ini.ReadValue("选手照片", "left");
-            string ss1 = ini.ReadValue("选手照片", "top");
-            string ss2 = ini.ReadValue("选手照片", "width");
-            string ss3 = ini.ReadValue("选手照片", "height");
+            string left = ini.ReadValue("选手照片", "left");
+            string top = ini.ReadValue("选手照片", "top");
+            string width = ini.ReadValue("选手照片", "width");
+            string height = ini.ReadValue("选手照片", "height");
             string str_Kj = ini.ReadValue("选手照片", "是否可见");
             if (string.IsNullOrEmpty(str_Kj)) { str_Kj = "True"; }
             pic_Zp.Visible = Convert.ToBoolean(str_Kj);
 
             // Missing settings fall back to the designer position at 0,0 and the designer size of
             // 135 by 174.
-            if (string.IsNullOrEmpty(ss)) { ss = "0"; }
-            if (string.IsNullOrEmpty(ss1)) { ss1 = "0"; }
-            if (string.IsNullOrEmpty(ss2)) { ss2 = "135"; }
-            if (string.IsNullOrEmpty(ss3)) { ss3 = "174"; }
+            if (string.IsNullOrEmpty(left)) { left = "0"; }
+            if (string.IsNullOrEmpty(top)) { top = "0"; }
+            if (string.IsNullOrEmpty(width)) { width = "135"; }
+            if (string.IsNullOrEmpty(height)) { height = "174"; }
 
-            pic_Zp.SetBounds(int.Parse(ss), int.Parse(ss1), int.Parse(ss2), int.Parse(ss3));
+            pic_Zp.SetBounds(int.Parse(left), int.Parse(top), int.Parse(width), int.Parse(height));
             Class_Function.SetPhoto(this, "1", "系统设置");
 
         }
@@ -274,7 +274,7 @@ namespace Evaluation_system_of_judges
 
         private void 对齐ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int x, y, width, height;
+            int x, y, width;
             if (list.Count == 0) return;
             x = list[0].Location.X;
             y = list[0].Location.Y;
@@ -322,8 +322,8 @@ namespace Evaluation_system_of_judges
             int x, y, width, height;
             // The first judge starts from the new panel's own position.
             Control_Pw first = list.Count > 0 ? list[0] : r_control;
-            x = int.Parse(first.Location.X.ToString());
-            y = int.Parse(first.Location.Y.ToString());
+            x = first.Location.X;
+            y = first.Location.Y;
             // The width and height must already be in the ini, or int.Parse throws.
             width = int.Parse(ini.ReadValue("评委", "width"));
             height = int.Parse(ini.ReadValue("评委", "height"));
@@ -390,7 +390,7 @@ namespace Evaluation_system_of_judges
         /// <param name="e"></param>
         public void btn_score_Click(object sender, EventArgs e)
         {
-            System.Collections.Generic.List<double> listscore = new List<double>();
+            List<double> listscore = new List<double>();
             string pingwei;
             double scoregx;
             double sum = 0;
