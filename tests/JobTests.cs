@@ -6,7 +6,7 @@ using Xunit;
 namespace Evaluation_system_of_judges.Tests
 {
     /// <summary>
-    /// One test a job, J1 to J20 of the design.
+    /// One test a job.
     /// </summary>
     public class JobTests : Display
     {
@@ -16,7 +16,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J1_start_shows_judges_and_first_contestant()
+        public void Start_shows_judges_and_first_contestant()
         {
             Assert.Equal(5, display.list.Count);
             Assert.Equal("3号评委", display.list[2].Lb_Name.Text);
@@ -29,7 +29,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J2_rule_and_format_apply_when_the_display_opens()
+        public void Rule_and_format_apply_when_the_display_opens()
         {
             db.getsqlcom("update 选手信息 set 得分=7.25 where id=1");
             Find<ComboBox>(start, "cb_guize").SelectedIndex = 2;
@@ -42,7 +42,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J3_paging_wraps_at_both_ends()
+        public void Paging_wraps_at_both_ends()
         {
             Click(start, "btn_next");
             Assert.Equal("李娜", display.list1[1].Str_name);
@@ -54,7 +54,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J4_score_is_shown_saved_and_reloaded()
+        public void Score_is_shown_saved_and_reloaded()
         {
             Score("9", "8", "7", "6", "");
             Assert.Equal("9", display.Lb_max.Str_name);
@@ -68,7 +68,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J5_results_list_scored_contestants_highest_first()
+        public void Results_list_scored_contestants_highest_first()
         {
             Score("5", "5", "5", "5", "5");
             Click(start, "btn_next");
@@ -87,7 +87,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J6_data_labels_chosen_in_the_start_window()
+        public void Data_labels_chosen_in_the_start_window()
         {
             Find<CheckedListBox>(start, "clb_shuju").SetItemChecked(1, false);
             Assert.Equal("False", ini.ReadValue("数据", "是否可见2"));
@@ -97,7 +97,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J7_edit_layout_drags_saves_and_locks()
+        public void Edit_layout_drags_saves_and_locks()
         {
             Menu(display, "编辑界面ToolStripMenuItem");
             Control_Biaoqian lb = display.list1[0];
@@ -121,7 +121,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J8_add_judge_after_the_others()
+        public void Add_judge_after_the_others()
         {
             Menu(display, "添加评委ToolStripMenuItem");
             Control_Pw pw = display.list[5];
@@ -136,7 +136,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J9_align_puts_judges_in_a_row()
+        public void Align_puts_judges_in_a_row()
         {
             display.list[0].Location = new Point(100, 400);
             Menu(display, "对齐ToolStripMenuItem");
@@ -146,7 +146,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J10_refresh_reads_positions_from_config()
+        public void Refresh_reads_positions_from_config()
         {
             ini.WriteValue("评委", "left2", "10");
             ini.WriteValue("评委", "top2", "20");
@@ -155,7 +155,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J11_judge_photos_hidden_and_remembered()
+        public void Judge_photos_hidden_and_remembered()
         {
             Menu(display, "隐藏评委照片ToolStripMenuItem");
             Assert.False(Find<PictureBox>(display.list[2], "pic_Zp").Visible);
@@ -167,7 +167,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J12_contestant_photo_hidden_and_shown()
+        public void Contestant_photo_hidden_and_shown()
         {
             Menu(display.pic_Zp, "隐藏选手照片ToolStripMenuItem");
             Assert.False(display.pic_Zp.Visible);
@@ -181,7 +181,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J13_background_image_changed()
+        public void Background_image_changed()
         {
             Size size = AnswerDialog();
             Menu(display, "更换背景图片ToolStripMenuItem");
@@ -191,7 +191,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J14_clear_scores_with_a_message()
+        public void Clear_scores_with_a_message()
         {
             Score("9", "8", "7", "6", "5");
             string msg = null;
@@ -209,7 +209,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J15_judge_photo_changed()
+        public void Judge_photo_changed()
         {
             Size size = AnswerDialog();
             Menu(display.list[1], "更换照片ToolStripMenuItem");
@@ -219,7 +219,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J16_name_banner_shared_by_all_judges()
+        public void Name_banner_shared_by_all_judges()
         {
             Size size = AnswerDialog();
             Menu(display.list[0], "更换姓名底图ToolStripMenuItem");
@@ -229,7 +229,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J17_rename_with_enter()
+        public void Rename_with_enter()
         {
             Control_Pw pw = display.list[0];
             Menu(pw, "重命名ToolStripMenuItem");
@@ -244,7 +244,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J18_fonts_and_colours_saved_and_applied_by_refresh()
+        public void Fonts_and_colours_saved_and_applied_by_refresh()
         {
             AnswerDialog();
             Menu(display.list[0], "设置姓名颜色ToolStripMenuItem");
@@ -258,7 +258,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J19_delete_judge()
+        public void Delete_judge()
         {
             Control_Pw pw = display.list[4];
             Menu(pw, "删除评委ToolStripMenuItem");
@@ -268,7 +268,7 @@ namespace Evaluation_system_of_judges.Tests
         }
 
         [Fact]
-        public void J20_leaving_a_score_box_copies_the_score()
+        public void Leaving_a_score_box_copies_the_score()
         {
             display.list[1].tb_score.Text = "7.5";
             Raise(display.list[1].tb_score, "OnLeave", EventArgs.Empty);
