@@ -39,8 +39,7 @@ namespace Evaluation_system_of_judges
 
         #region 属性
         string _str_name;
-        [DefaultValue("1号评委")]
-        [Description("评委姓名")]
+        [Description("标签文字")]
         [Category("附加数据")]
         public string Str_name
         {
